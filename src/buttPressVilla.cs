@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class buttPressVilla : MonoBehaviour {
+
+	public static int villaOn, yachtOn, hotelOn;
+}

@@ -84,7 +84,7 @@ namespace UnityEngine {
 
 		// Calls the method of that name, public or not, on each component that has one.
 		public void SendMessage (string methodName) {
-			foreach (Component component in components.ToList()) {
+			foreach (Component component in components) {
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
 				method?.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
 			}

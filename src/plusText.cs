@@ -76,7 +76,7 @@ public class plusText : MonoBehaviour {
 	// nothing and are left unchanged.
 	if(plusMoneyText > 0 ) {
 		// The popup spawns at this object's position and rotation, with no parent.
-		theTextPrefab = Instantiate(theTextPrefab, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab, transform.position, transform.rotation);
 		// The reset comes after Instantiate. If the spawn throws, the flag stays raised and is
 		// tried again next frame.
 		plusMoneyText=0;
@@ -84,111 +84,111 @@ public class plusText : MonoBehaviour {
 	// Each check is independent, so several popups can appear in one frame, all stacked at the
 	// same spot.
 	if(plusMoneyText11 > 0 ) {
-		theTextPrefab11 = Instantiate(theTextPrefab11, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab11, transform.position, transform.rotation);
 		plusMoneyText11=0;
 		}
 
 	if(plusMoneyText12 > 0 ) {
-		theTextPrefab12 = Instantiate(theTextPrefab12, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab12, transform.position, transform.rotation);
 		plusMoneyText12=0;
 		}
 	if(plusMoneyText13 > 0 ) {
-		theTextPrefab13 = Instantiate(theTextPrefab13, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab13, transform.position, transform.rotation);
 		plusMoneyText13=0;
 		}
 
 	if(plusMoneyText21 > 0 ) {
-		theTextPrefab21 = Instantiate(theTextPrefab21, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab21, transform.position, transform.rotation);
 		plusMoneyText21=0;
 		}
 
 	if(plusMoneyText22 > 0 ) {
-		theTextPrefab22 = Instantiate(theTextPrefab22, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab22, transform.position, transform.rotation);
 		plusMoneyText22=0;
 		}
 
 	if(plusMoneyText23 > 0 ) {
-		theTextPrefab23 = Instantiate(theTextPrefab23, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab23, transform.position, transform.rotation);
 		plusMoneyText23=0;
 		}
 
 	if(plusMoneyText31 > 0 ) {
-		theTextPrefab31 = Instantiate(theTextPrefab31, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab31, transform.position, transform.rotation);
 		plusMoneyText31=0;
 		}
 
 	if(plusMoneyText32 > 0 ) {
-		theTextPrefab32 = Instantiate(theTextPrefab32, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab32, transform.position, transform.rotation);
 		plusMoneyText32=0;
 		}
 
 	if(plusMoneyText33 > 0 ) {
-		theTextPrefab33 = Instantiate(theTextPrefab33, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab33, transform.position, transform.rotation);
 		plusMoneyText33=0;
 		}
 	if(plusMoneyText41 > 0 ) {
-		theTextPrefab41 = Instantiate(theTextPrefab41, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab41, transform.position, transform.rotation);
 		plusMoneyText41=0;
 		}
 
 	if(plusMoneyText42 > 0 ) {
-		theTextPrefab42 = Instantiate(theTextPrefab42, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab42, transform.position, transform.rotation);
 		plusMoneyText42=0;
 		}
 
 	if(plusMoneyText43 > 0 ) {
-		theTextPrefab43 = Instantiate(theTextPrefab43, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab43, transform.position, transform.rotation);
 		plusMoneyText43=0;
 		}
 	if(plusMoneyText51 > 0 ) {
-		theTextPrefab51 = Instantiate(theTextPrefab51, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab51, transform.position, transform.rotation);
 		plusMoneyText51=0;
 		}
 
 	if(plusMoneyText52 > 0 ) {
-		theTextPrefab52 = Instantiate(theTextPrefab52, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab52, transform.position, transform.rotation);
 		plusMoneyText52=0;
 		}
 	if(plusMoneyText53 > 0 ) {
-		theTextPrefab53 = Instantiate(theTextPrefab53, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab53, transform.position, transform.rotation);
 		plusMoneyText53=0;
 		}
 	if(plusMoneyText61 > 0 ) {
-		theTextPrefab61 = Instantiate(theTextPrefab61, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab61, transform.position, transform.rotation);
 		plusMoneyText61=0;
 		}
 	if(plusMoneyText62 > 0 ) {
-		theTextPrefab62 = Instantiate(theTextPrefab62, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab62, transform.position, transform.rotation);
 		plusMoneyText62=0;
 		}
 	if(plusMoneyText63 > 0 ) {
-		theTextPrefab63 = Instantiate(theTextPrefab63, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab63, transform.position, transform.rotation);
 		plusMoneyText63=0;
 		}
 	if(plusMoneyText71 > 0 ) {
-		theTextPrefab71 = Instantiate(theTextPrefab71, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab71, transform.position, transform.rotation);
 		plusMoneyText71=0;
 		}
 	if(plusMoneyText72 > 0 ) {
-		theTextPrefab72 = Instantiate(theTextPrefab72, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab72, transform.position, transform.rotation);
 		plusMoneyText72=0;
 		}
 	if(plusMoneyText73 > 0 ) {
-		theTextPrefab73 = Instantiate(theTextPrefab73, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab73, transform.position, transform.rotation);
 		plusMoneyText73=0;
 		}
 	if(plusMoneyText81 > 0 ) {
-		theTextPrefab81 = Instantiate(theTextPrefab81, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab81, transform.position, transform.rotation);
 		plusMoneyText81=0;
 		}
 
 	if(plusMoneyText82 > 0 ) {
-		theTextPrefab82 = Instantiate(theTextPrefab82, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab82, transform.position, transform.rotation);
 		plusMoneyText82=0;
 		}
 
 	if(plusMoneyText83 > 0 ) {
-		theTextPrefab83 = Instantiate(theTextPrefab83, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab83, transform.position, transform.rotation);
 		plusMoneyText83=0;
 		}
 
@@ -196,7 +196,7 @@ public class plusText : MonoBehaviour {
 	// clears the shared flag. The others then see zero, so only one popup appears per flag, and
 	// which object shows it depends on update order.
 	if(cleanText > 0 ) {
-		theTextPrefab9 = Instantiate(theTextPrefab9, transform.position, transform.rotation) as GameObject;
+		Instantiate(theTextPrefab9, transform.position, transform.rotation);
 		cleanText=0;
 		}
 

@@ -121,6 +121,10 @@ public class gameTests {
 		Assert.Equal(0, plusText.plusMoneyText11);
 		Assert.Equal(0, plusText.cleanText);
 		Assert.Equal(-1, plusText.plusMoneyText12);
+		// A second gain spawns from the prefab again, not from the first popup.
+		plusText.plusMoneyText11 = 1;
+		frames(popups, 1);
+		Assert.Equal("theTextPrefab11(Clone)", Object.clones[Object.clones.Count - 1].name);
 		// A counter whose prefab is missing throws and stays raised, to be tried again next frame.
 		plusText.plusMoneyText13 = 1;
 		Assert.Throws<System.ArgumentException>(() => frames(popups, 1));

@@ -12,8 +12,8 @@ public class soundSet : MonoBehaviour
 	private Vector2 menuSize = new Vector2( Screen.width / 3 * 2, Screen.height * 1 / 2 );
 	public float buttonMinHeight = 100;
 	private string mainMenuText = "Sound";
-	private string startButtonText = "On";
-	private string exitButtonText = "Off";
+	private string onButtonText = "On";
+	private string offButtonText = "Off";
 	
 	/// <summary>
 	/// OnGUI can run several times per frame, so the styles below are rebuilt on every call.
@@ -44,7 +44,7 @@ public class soundSet : MonoBehaviour
 		GUILayout.FlexibleSpace(); // top, middle and bottom will have equal space
 		
 		// first button
-		if ( GUILayout.Button( startButtonText, mainButtonStyle, GUILayout.MinHeight( buttonMinHeight ) ) )
+		if ( GUILayout.Button( onButtonText, mainButtonStyle, GUILayout.MinHeight( buttonMinHeight ) ) )
 		{
 			// The stored "Sound" value is 1 for on and 0 for off.
 			PlayerPrefs.SetInt( "Sound", 1 );
@@ -57,7 +57,7 @@ public class soundSet : MonoBehaviour
 
 		// second button
 		GUILayout.FlexibleSpace(); // top, middle and bottom will have equal space
-		if ( GUILayout.Button( exitButtonText, mainButtonStyle, GUILayout.MinHeight( buttonMinHeight ) ) )
+		if ( GUILayout.Button( offButtonText, mainButtonStyle, GUILayout.MinHeight( buttonMinHeight ) ) )
 		{
 			PlayerPrefs.SetInt( "Sound", 0 );
 			PlayerPrefs.Save();
